@@ -1,0 +1,12 @@
+/// <summary>
+/// The PlayerPrefs key names that the menu and the levels share.
+/// </summary>
+public class gameEnum {
+	public const string LevelsUnlocked = "LevelsUnlocked";
+	public const string GunNumber1 = "GunNumber1";
+	public const string GunNumber2 = "GunNumber2";
+	public const string GunNumber3 = "GunNumber3";
+	public const string GunNumber4 = "GunNumber4";
+	public const string GunNumber5 = "GunNumber5";
+	public const string totmoney = "totmoney";
+}
