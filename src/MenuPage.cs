@@ -387,11 +387,11 @@ public class MenuPage : MonoBehaviour {
 		}
 		if (		(GameObject.Find("MenuAchivments").guiTexture.GetScreenRect ().Contains (position))) 
 		{
-			
+			Social.ShowAchievementsUI();
 		}
 		if (		(GameObject.Find("MenuLeaderBoard").guiTexture.GetScreenRect ().Contains (position))) 
 		{
-			
+			Social.ShowLeaderboardUI();
 		}
 		
 		
