@@ -14,7 +14,8 @@ public class Program {
 		Console.WriteLine("Menu started: type a button's name or \"x y\" to click there.");
 		string line;
 		while ((line = Console.ReadLine()) != null) {
-			if (line.Trim() != "") Console.WriteLine(MenuScene.Click(line.Trim()));
+			line = line.Trim();
+			if (line != "") Console.WriteLine(MenuScene.Click(line));
 		}
 	}
 }
