@@ -569,10 +569,10 @@ public class MenuPage : MonoBehaviour {
 			iTween.MoveTo(GameObject.Find("UGGuns").gameObject, iTween.Hash("x",-4,"time",1.0f,"delay",0.1,"easytype","easeOutQuart"));
 			
 		}
-		// Gun 1 is always usable. Choosing it stores its flag, and Guncount keeps whatever value
-		// it already had.
+		// Gun 1 is always usable. Choosing it stores its flag and sets Guncount to its slot.
 		if(		(GameObject.Find("Gun1").guiTexture.GetScreenRect().Contains(position))) {
 			PlayerPrefs.SetString(gameEnum.GunNumber1, "true" );
+			Guncount=0;
 			levelTargetIn();
 			SelectGunOut();
 		}

@@ -17,6 +17,7 @@ public class MenuTests {
 		File.Delete(PlayerPrefs.path);
 		MenuPage.fromSelectLevel = false;
 		MenuPage.currentLevel = 1;
+		MenuPage.Guncount = 0;
 		MenuPage.UnlockAllGuns = new bool[5]{true,false,false,false,false};
 		NativeAlertExample.noadsshowtimes = 0;
 		NativeAlertExample.levelshowtimes = 0;
@@ -136,13 +137,19 @@ public class MenuTests {
 	[Fact]
 	public void ChoosingAGunOpensTheLevelTargetAndPlayLoadsTheLevel () {
 		PlayerPrefs.SetInt(gameEnum.LevelsUnlocked, 3);
+		PlayerPrefs.SetString(gameEnum.GunNumber2, "true");
 		Start();
-		Click("MenuPlay", "level3", "Gun1");
+		Click("MenuPlay", "level3", "GunBtn2", "Gun2");
+		Assert.Equal(1, MenuPage.Guncount);
 		Assert.Equal(1, Alpha("LTbox3"));
 		Assert.Equal(0, Alpha("LTbox1"));
 		Assert.True(OnScreen("LTPlay"));
 		Assert.Equal("Loading scene loaded level3", MenuScene.Click("LTPlay"));
 		Assert.Equal("level3", Loading.levelName);
+		// Back in the menu, gun 1 takes the place of the gun of the last level.
+		Start();
+		Click("MenuPlay", "level1", "Gun1");
+		Assert.Equal(0, MenuPage.Guncount);
 	}
 
 	[Fact]
