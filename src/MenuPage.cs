@@ -371,7 +371,6 @@ public class MenuPage : MonoBehaviour {
 		{
 			
 
-			currentLevel=currentLevel;
 			SelectGunIn();
 			menuout();
 		}
