@@ -786,8 +786,8 @@ public class MenuPage : MonoBehaviour {
 		
 		menuactive = true;
 
-		iTween.MoveTo(GameObject.Find("noads").gameObject, iTween.Hash("x",0.83,"y",0.38-0f,"time",0.3f,"delay",0.6,"easytype","easeOutQuart"));
-		iTween.MoveTo(GameObject.Find("rateus").gameObject, iTween.Hash("y",0.38-0f,"time",0.3f,"delay",0.6,"easytype","easeOutQuart"));
+		iTween.MoveTo(GameObject.Find("noads").gameObject, iTween.Hash("x",0.83,"y",0.38,"time",0.3f,"delay",0.6,"easytype","easeOutQuart"));
+		iTween.MoveTo(GameObject.Find("rateus").gameObject, iTween.Hash("y",0.38,"time",0.3f,"delay",0.6,"easytype","easeOutQuart"));
 		iTween.MoveTo(GameObject.Find("MenuMg").gameObject, iTween.Hash("y",menufootmain.transform.position.y,"time",0.3f,"delay",0.6,"easytype","easeOutQuart"));
 		
 		
@@ -1013,7 +1013,7 @@ public class MenuPage : MonoBehaviour {
 		iTween.FadeTo(GameObject.Find("UGBox").gameObject, iTween.Hash("alpha" ,0,"time",0.5f ,"delay",0.01,"easytype","easeInOutQuart"));
 		
 		
-		iTween.MoveTo(GameObject.Find("unlckallguns").gameObject, iTween.Hash("x",menuBtndown.transform.position.x+0,"time",0.6f,"delay",0.01,"easetype","easeInCubic"));
+		iTween.MoveTo(GameObject.Find("unlckallguns").gameObject, iTween.Hash("x",menuBtndown.transform.position.x,"time",0.6f,"delay",0.01,"easetype","easeInCubic"));
 		iTween.MoveTo(GameObject.Find("MoneyObj").gameObject, iTween.Hash("x",menuBtndown.transform.position.x,"time",0.6f,"delay",0.01,"easetype","easeInCubic"));
 		
 		iTween.FadeTo(GameObject.Find("UGScore").gameObject, iTween.Hash("alpha" ,0,"time",0.5f ,"delay",0.01,"easytype","easeInOutQuart"));
