@@ -77,10 +77,10 @@ public class MenuPage : MonoBehaviour {
 	
 
 	
-	float	xval;
-	float xdashval;
-	float ydashval;
-	float zval;
+	float	aspectRatio;
+	float scaledWidth;
+	float widthDivisor;
+	float heightDivisor;
 	
 	
 	
@@ -1168,15 +1168,15 @@ public class MenuPage : MonoBehaviour {
 			if(g.gameObject.tag != "bg"){
 				// Each non-background texture keeps its authored aspect ratio and is resized to a
 				// fixed share of screen width, with 1280 as the authored page width and 480 as the
-				// reference short side. Example: a 256x128 inset gives xval 2, xdashval 96,
-				// ydashval 5, zval 10, so on a 1920-wide screen it becomes 384x192, centred on its
-				// anchor.
+				// reference short side. Example: a 256x128 inset gives aspectRatio 2, scaledWidth
+				// 96, widthDivisor 5, heightDivisor 10, so on a 1920-wide screen it becomes 384x192,
+				// centred on its anchor.
 				buttoncalculations(g.pixelInset.width,g.pixelInset.height,1280f,480f);
 				
 				// The inset is offset by half its size so the texture stays centred on its
 				// transform position whatever the screen width. Height is derived from width, not
 				// Screen.height, so the aspect ratio never changes.
-				g.pixelInset=new Rect (-(Screen.width/ydashval)/2,-(Screen.width/zval)/2,Screen.width/ydashval,Screen.width/zval);
+				g.pixelInset=new Rect (-(Screen.width/widthDivisor)/2,-(Screen.width/heightDivisor)/2,Screen.width/widthDivisor,Screen.width/heightDivisor);
 				
 			}else{
 				// Textures tagged "bg" are stretched to fill the whole screen and are allowed to
@@ -1186,52 +1186,53 @@ public class MenuPage : MonoBehaviour {
 		}
 	}
 	
-	void xfun (float buttonwidth,float buttonheight)
+	void setAspectRatio (float buttonwidth,float buttonheight)
 	{
 		
-		xval = buttonwidth / buttonheight;
+		aspectRatio = buttonwidth / buttonheight;
 		
 	}
 	
-	void xdashfun (float buttonwidth,float pageres,float minscreen)
+	void setScaledWidth (float buttonwidth,float pageres,float minscreen)
 	{
 		
-		xdashval = buttonwidth * minscreen / pageres;
+		scaledWidth = buttonwidth * minscreen / pageres;
 		
 	}
 	
-	void ydashfun (float minscreen,float xdashval)
+	void setWidthDivisor (float minscreen,float scaledWidth)
 	{
 		
-		ydashval = minscreen / xdashval;
+		widthDivisor = minscreen / scaledWidth;
 		
 	}
 	
-	void zfun ()
+	void setHeightDivisor ()
 	{
 		
 		
-		zval = xval * ydashval;
+		heightDivisor = aspectRatio * widthDivisor;
 		
 		
 	}
 	
 	/// <summary>
-	/// The order of calls matters: ydashfun reads xdashval and zfun reads xval and ydashval, all
-	/// written by the earlier calls through shared fields. A zero button width makes ydashval
-	/// infinite and the computed size zero, and a zero height makes xval infinite.
+	/// The order of calls matters: setWidthDivisor reads scaledWidth and setHeightDivisor reads
+	/// aspectRatio and widthDivisor, all written by the earlier calls through shared fields. A zero
+	/// button width makes widthDivisor infinite and the computed size zero, and a zero height makes
+	/// aspectRatio infinite.
 	/// </summary>
 	void buttoncalculations(float buttonwidth,float buttonheight,float pageres,float minscreen)
 	{
 		
 		
-		xfun(buttonwidth,buttonheight);
+		setAspectRatio(buttonwidth,buttonheight);
 		
-		xdashfun(buttonwidth,pageres,minscreen);
-		ydashfun(minscreen,xdashval);
+		setScaledWidth(buttonwidth,pageres,minscreen);
+		setWidthDivisor(minscreen,scaledWidth);
 		
 		
-		zfun();
+		setHeightDivisor();
 		
 	}
 	
