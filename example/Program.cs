@@ -7,8 +7,8 @@ using UnityEngine;
 /// </summary>
 public class Program {
 	static void Main (string[] args) {
-		int width = args.Length == 2 ? int.Parse(args[0]) : 1280;
-		int height = args.Length == 2 ? int.Parse(args[1]) : 720;
+		int width = args.Length == 2 ? int.Parse(args[0]) : Screen.width;
+		int height = args.Length == 2 ? int.Parse(args[1]) : Screen.height;
 		MenuScene.Load(width, height);
 		Engine.Run(2);
 		Console.WriteLine("Menu started: type a button's name or \"x y\" to click there.");
