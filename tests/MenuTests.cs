@@ -7,8 +7,8 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Each job of the menu, driven as a player would in the example's scene, then the rules that the
-/// jobs rest on. Each test starts with no saved prefs and the statics as a first run has them.
+/// What the menu does, driven as a player would in the example's scene, then the rules that it
+/// rests on. Each test starts with no saved prefs and the statics as a first run has them.
 /// </summary>
 public class MenuTests {
 	StringWriter output = new StringWriter();
